@@ -113,11 +113,11 @@ namespace TALTENIA.MineCraftController
                 }
                 else
                 {
-                    // In the wrapped case, launching is tested only against Start, so a tick after
-                    // midnight but before End does not launch. The stop condition requires now <
-                    // Start and now > End at the same time, which is the gap between the two
-                    // times.
-                    if (DateTime.Now.TimeOfDay > StartTime.TimeOfDay && !TheServer.ServerRunning)
+                    // In the wrapped case, a tick after Start or before End launches. The stop
+                    // condition requires now < Start and now > End at the same time, which is the
+                    // gap between the two times.
+                    if ((DateTime.Now.TimeOfDay > StartTime.TimeOfDay ||
+                        DateTime.Now.TimeOfDay < EndTime.TimeOfDay) && !TheServer.ServerRunning)
                     {
                         Launch();
                     }
@@ -1090,22 +1090,25 @@ namespace TALTENIA.MineCraftController
                     ServerFolderAddressBox.Text = (string)TheObject;
                 }
 
+                // The registry keeps the saved times as text.
+                DateTime TheTime;
                 TheObject = Application.UserAppDataRegistry.GetValue("StartTime");
-                if (TheObject != null && TheObject is DateTime)
+                if (TheObject != null && DateTime.TryParse(TheObject.ToString(), out TheTime))
                 {
-                    StartTimePicker.Value = (DateTime)TheObject;
+                    StartTimePicker.Value = TheTime;
                 }
 
                 TheObject = Application.UserAppDataRegistry.GetValue("EndTime");
-                if (TheObject != null && TheObject is DateTime)
+                if (TheObject != null && DateTime.TryParse(TheObject.ToString(), out TheTime))
                 {
-                    EndTimePicker.Value = (DateTime)TheObject;
+                    EndTimePicker.Value = TheTime;
                 }
 
                 // Page keys are "CommandPage_" plus the tab name. The name is rebuilt by joining
                 // every part after the first with '_', so a name that itself contains underscores
-                // comes back intact.
-                var TheCommandPageKeys = Application.UserAppDataRegistry.GetSubKeyNames().Where(x => x.Split('_')[0] == "CommandPage").ToList();
+                // comes back intact. The prefix is matched without regard to case, because some
+                // registries, Mono's among them, list key names in lower case.
+                var TheCommandPageKeys = Application.UserAppDataRegistry.GetSubKeyNames().Where(x => string.Equals(x.Split('_')[0], "CommandPage", StringComparison.OrdinalIgnoreCase)).ToList();
                 foreach (var TheCommandPageKey in TheCommandPageKeys)
                 {
                     string TheName = "";
@@ -1158,7 +1161,7 @@ namespace TALTENIA.MineCraftController
                 // All saved pages are deleted before being rewritten, so pages removed in the UI
                 // do not come back. The Default tab is skipped because its buttons come from the
                 // designer.
-                var TheCommandPageKeys = Application.UserAppDataRegistry.GetSubKeyNames().Where(x => x.Split('_')[0] == "CommandPage").ToList();
+                var TheCommandPageKeys = Application.UserAppDataRegistry.GetSubKeyNames().Where(x => string.Equals(x.Split('_')[0], "CommandPage", StringComparison.OrdinalIgnoreCase)).ToList();
                 foreach (var TheCommandPageKey in TheCommandPageKeys)
                 {
                     Application.UserAppDataRegistry.DeleteSubKeyTree(TheCommandPageKey, false);

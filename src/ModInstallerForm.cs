@@ -63,7 +63,7 @@ namespace TALTENIA.MineCraftController
                         // to the source folder. For example, source C:\m, destination mods and
                         // file C:\m\a\b.class give "mods/a/b.class". A blank destination puts
                         // files at the archive root.
-                        String NewEntryName = (string.IsNullOrWhiteSpace(item.SubItems[1].Text) ? "" : item.SubItems[1].Text + "/") + ModFile.FullName.Replace(item.Text + "\\", "");
+                        String NewEntryName = (string.IsNullOrWhiteSpace(item.SubItems[1].Text) ? "" : item.SubItems[1].Text + "/") + ModFile.FullName.Replace(item.Text + Path.DirectorySeparatorChar, "");
                         // Zip entry names use forward slashes, and the duplicate check below
                         // compares names exactly, so backslashes would not match existing entries.
                         NewEntryName = NewEntryName.Replace("\\", "/");

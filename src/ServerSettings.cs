@@ -82,9 +82,9 @@ namespace TALTENIA.MineCraftController
                             },
                             x =>
                             {
-                                // Only the text before the second '=' is kept, so "motd=a=b" loads
-                                // the value "a".
-                                string[] TheSettings = x.Split('=');
+                                // The line is split at its first '=' only, so "motd=a=b" loads
+                                // the value "a=b".
+                                string[] TheSettings = x.Split(new char[] { '=' }, 2);
 
                                 if (TheSettings[0].Trim()[0] != '#' && TheSettings.Length >= 2)
                                     return TheSettings[1].Trim().Replace("\r", "").Replace("\n", "");

@@ -54,12 +54,14 @@ namespace TALTENIA.MineCraftController {
         }
 
         private void All_SettingSetButton_Click(object sender, EventArgs e) {
+            // The setting is stored first: under Mono, adding to the list can raise
+            // SelectedIndexChanged, which refills both boxes from the selected item.
+            Settings[All_SettingKeyBox.Text] = All_SettingValueBox.Text;
             // The list is sorted, so a new key is placed in order; the check keeps a key from
             // appearing twice when only its value changes.
             if (!All_SettingsListBox.Items.Contains(All_SettingKeyBox.Text)) {
                 All_SettingsListBox.Items.Add(All_SettingKeyBox.Text);
             }
-            Settings[All_SettingKeyBox.Text] = All_SettingValueBox.Text;
         }
 
         private void All_SettingRemoveButton_Click(object sender, EventArgs e) {
