@@ -25,7 +25,10 @@ namespace TALTENIA.MineCraftController.Tests
             return TheForm;
         }
 
-        private MainForm Launched(out string ServerFolder, out int Port)
+        private string ServerFolder;
+        private int Port;
+
+        private MainForm Launched()
         {
             ClearApplicationSettings();
             MainForm TheForm = OpenMainForm(ServersFolder());
@@ -71,9 +74,7 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void LaunchSendsTypedCommandsAndStops()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
+            MainForm TheForm = Launched();
             Assert.False(Get<Button>(TheForm, "LaunchButton").Enabled);
             Assert.Contains("server-port=" + Port, File.ReadAllText(Path.Combine(ServerFolder, "server.properties")));
 
@@ -93,7 +94,7 @@ namespace TALTENIA.MineCraftController.Tests
         // Held until the test ends, so that no connection is closed by the garbage collector.
         private System.Collections.Generic.List<TcpClient> Clients = new System.Collections.Generic.List<TcpClient>();
 
-        private TcpClient Join(int Port, string Name)
+        private TcpClient Join(string Name)
         {
             TcpClient Client = new TcpClient("127.0.0.1", Port);
             Clients.Add(Client);
@@ -126,12 +127,10 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void PlayersJoiningChattingAndLeavingShowInTheListsAndMessageLog()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
+            MainForm TheForm = Launched();
             Assert.Equal(new[] { "Steve" }, All(TheForm).Items.Cast<string>());
 
-            TcpClient Alex = Join(Port, "Alex");
+            TcpClient Alex = Join("Alex");
             WaitFor(() => Connected(TheForm).Items.Contains("Alex"));
             Assert.Equal(new[] { "Steve", "Alex" }, All(TheForm).Items.Cast<string>());
             Assert.Contains("Alex joined.", MessageLog(TheForm));
@@ -152,11 +151,9 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void ClosingTheWindowWhileTheServerRunsEndsIt()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
+            MainForm TheForm = Launched();
             Process TheProcess = ServerProcess(TheForm);
-            TcpClient Alex = Join(Port, "Alex");
+            TcpClient Alex = Join("Alex");
             WaitFor(() => Connected(TheForm).Items.Contains("Alex"));
 
             TheForm.Close();
@@ -167,10 +164,8 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void DefaultTabButtonsAskForArgumentsAndSendTheirCommands()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
-            TcpClient Steve = Join(Port, "Steve");
+            MainForm TheForm = Launched();
+            TcpClient Steve = Join("Steve");
             WaitFor(() => Connected(TheForm).Items.Contains("Steve"));
 
             Answer<CommandArgumentsForm>(x => Assert.Equal(new[] { "Player", "Message" },
@@ -191,10 +186,8 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void PlayersPanelMessagesKicksBansAndPardonsTheSelectedPlayer()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
-            TcpClient Alex = Join(Port, "Alex");
+            MainForm TheForm = Launched();
+            TcpClient Alex = Join("Alex");
             WaitFor(() => Connected(TheForm).Items.Contains("Alex"));
             Connected(TheForm).SelectedItem = "Alex";
 
@@ -207,7 +200,7 @@ namespace TALTENIA.MineCraftController.Tests
             WaitFor(() => MessageLog(TheForm).Contains("Alex left."));
             Assert.Equal("Kicked by an operator.", Receive(Alex));
 
-            Alex = Join(Port, "Alex");
+            Alex = Join("Alex");
             WaitFor(() => Connected(TheForm).Items.Contains("Alex"));
             Connected(TheForm).SelectedItem = "Alex";
             Click(TheForm, "BanPlayerButton");
@@ -224,10 +217,8 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void EditPlayerChangesTheSavedFileAndKicksTheConnectedPlayer()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
-            TcpClient Steve = Join(Port, "Steve");
+            MainForm TheForm = Launched();
+            TcpClient Steve = Join("Steve");
             WaitFor(() => Connected(TheForm).Items.Contains("Steve"));
             All(TheForm).SelectedItem = "Steve";
 
@@ -249,9 +240,7 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void EditPlayerWithNoPlayerSelectedShowsAMessage()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
+            MainForm TheForm = Launched();
             AnswerMessageBox(DialogResult.OK);
             Click(TheForm, "EditPlayerButton");
             Assert.Single(Messages);
@@ -262,10 +251,8 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void CustomCommandPagesAndButtonsAreAddedUsedAndRemoved()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
-            TcpClient Steve = Join(Port, "Steve");
+            MainForm TheForm = Launched();
+            TcpClient Steve = Join("Steve");
             WaitFor(() => Connected(TheForm).Items.Contains("Steve"));
             TabControl Pages = Get<TabControl>(TheForm, "CommandsTabControl");
 
@@ -370,9 +357,7 @@ namespace TALTENIA.MineCraftController.Tests
         [Fact]
         public void ClearOutputEmptiesBothLogs()
         {
-            string ServerFolder;
-            int Port;
-            MainForm TheForm = Launched(out ServerFolder, out Port);
+            MainForm TheForm = Launched();
             AnswerArguments("hello");
             Click(TheForm, "SayButton");
             WaitFor(() => MessageLog(TheForm).Contains("CONSOLE hello"));
