@@ -93,7 +93,7 @@ namespace TALTENIA.MineCraftController
             // 
             this.LaunchButton.Location = new System.Drawing.Point(18, 139);
             this.LaunchButton.Name = "LaunchButton";
-            this.LaunchButton.Size = new System.Drawing.Size(75, 23);
+            this.LaunchButton.Size = new System.Drawing.Size(75, 26);
             this.LaunchButton.TabIndex = 17;
             this.LaunchButton.Text = "Launch";
             this.LaunchButton.UseVisualStyleBackColor = true;
@@ -104,7 +104,7 @@ namespace TALTENIA.MineCraftController
             this.StopButton.Enabled = false;
             this.StopButton.Location = new System.Drawing.Point(18, 168);
             this.StopButton.Name = "StopButton";
-            this.StopButton.Size = new System.Drawing.Size(75, 23);
+            this.StopButton.Size = new System.Drawing.Size(75, 26);
             this.StopButton.TabIndex = 18;
             this.StopButton.Text = "Stop";
             this.StopButton.UseVisualStyleBackColor = true;
@@ -411,7 +411,7 @@ namespace TALTENIA.MineCraftController
             this.ServersFolderBrowseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ServersFolderBrowseButton.Location = new System.Drawing.Point(979, 6);
             this.ServersFolderBrowseButton.Name = "ServersFolderBrowseButton";
-            this.ServersFolderBrowseButton.Size = new System.Drawing.Size(75, 23);
+            this.ServersFolderBrowseButton.Size = new System.Drawing.Size(75, 26);
             this.ServersFolderBrowseButton.TabIndex = 2;
             this.ServersFolderBrowseButton.Text = "Browse...";
             this.ServersFolderBrowseButton.UseVisualStyleBackColor = true;
@@ -422,7 +422,7 @@ namespace TALTENIA.MineCraftController
             this.ServerFolderBrowseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ServerFolderBrowseButton.Location = new System.Drawing.Point(979, 38);
             this.ServerFolderBrowseButton.Name = "ServerFolderBrowseButton";
-            this.ServerFolderBrowseButton.Size = new System.Drawing.Size(75, 23);
+            this.ServerFolderBrowseButton.Size = new System.Drawing.Size(75, 26);
             this.ServerFolderBrowseButton.TabIndex = 5;
             this.ServerFolderBrowseButton.Text = "Browse...";
             this.ServerFolderBrowseButton.UseVisualStyleBackColor = true;
@@ -512,7 +512,7 @@ namespace TALTENIA.MineCraftController
             this.AddCommandButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.AddCommandButton.Location = new System.Drawing.Point(99, 728);
             this.AddCommandButton.Name = "AddCommandButton";
-            this.AddCommandButton.Size = new System.Drawing.Size(164, 23);
+            this.AddCommandButton.Size = new System.Drawing.Size(164, 26);
             this.AddCommandButton.TabIndex = 23;
             this.AddCommandButton.Text = "Add Command Button";
             this.AddCommandButton.UseVisualStyleBackColor = true;
@@ -523,7 +523,7 @@ namespace TALTENIA.MineCraftController
             this.RemoveCommandButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.RemoveCommandButton.Location = new System.Drawing.Point(269, 728);
             this.RemoveCommandButton.Name = "RemoveCommandButton";
-            this.RemoveCommandButton.Size = new System.Drawing.Size(189, 23);
+            this.RemoveCommandButton.Size = new System.Drawing.Size(189, 26);
             this.RemoveCommandButton.TabIndex = 24;
             this.RemoveCommandButton.Text = "Remove Command Button";
             this.RemoveCommandButton.UseVisualStyleBackColor = true;

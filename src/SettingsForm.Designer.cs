@@ -163,7 +163,7 @@ namespace TALTENIA.MineCraftController {
             this.All_SettingRemoveButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.All_SettingRemoveButton.Location = new System.Drawing.Point(415, 123);
             this.All_SettingRemoveButton.Name = "All_SettingRemoveButton";
-            this.All_SettingRemoveButton.Size = new System.Drawing.Size(75, 23);
+            this.All_SettingRemoveButton.Size = new System.Drawing.Size(75, 26);
             this.All_SettingRemoveButton.TabIndex = 7;
             this.All_SettingRemoveButton.Text = "Remove";
             this.All_SettingRemoveButton.UseVisualStyleBackColor = true;
@@ -210,7 +210,7 @@ namespace TALTENIA.MineCraftController {
             this.All_SettingSetButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.All_SettingSetButton.Location = new System.Drawing.Point(261, 123);
             this.All_SettingSetButton.Name = "All_SettingSetButton";
-            this.All_SettingSetButton.Size = new System.Drawing.Size(75, 23);
+            this.All_SettingSetButton.Size = new System.Drawing.Size(75, 26);
             this.All_SettingSetButton.TabIndex = 6;
             this.All_SettingSetButton.Text = "Set";
             this.All_SettingSetButton.UseVisualStyleBackColor = true;
