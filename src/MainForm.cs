@@ -88,9 +88,9 @@ namespace TALTENIA.MineCraftController
         }
 
         /// <summary>
-        /// The timer callback runs on a thread-pool thread. Launch and Stop reach the UI through
-        /// HandleEnables and SetOutputText, which marshal themselves. Only the time-of-day parts
-        /// are compared, so the window repeats daily.
+        /// The timer callback runs on a thread-pool thread, so Launch, which reads and fills
+        /// controls, is invoked on the UI thread. Stop reaches the UI through HandleEnables, which
+        /// marshals itself. Only the time-of-day parts are compared, so the window repeats daily.
         /// </summary>
         private void MainTimer_Tick(object state)
         {
@@ -103,7 +103,7 @@ namespace TALTENIA.MineCraftController
                     if (DateTime.Now.TimeOfDay > StartTime.TimeOfDay &&
                         DateTime.Now.TimeOfDay < EndTime.TimeOfDay && !TheServer.ServerRunning)
                     {
-                        Launch();
+                        Invoke((VoidDelegate)Launch);
                     }
                     else if ((DateTime.Now.TimeOfDay < StartTime.TimeOfDay ||
                         DateTime.Now.TimeOfDay > EndTime.TimeOfDay) && TheServer.ServerRunning)
@@ -119,7 +119,7 @@ namespace TALTENIA.MineCraftController
                     if ((DateTime.Now.TimeOfDay > StartTime.TimeOfDay ||
                         DateTime.Now.TimeOfDay < EndTime.TimeOfDay) && !TheServer.ServerRunning)
                     {
-                        Launch();
+                        Invoke((VoidDelegate)Launch);
                     }
                     else if (DateTime.Now.TimeOfDay < StartTime.TimeOfDay &&
                         DateTime.Now.TimeOfDay > EndTime.TimeOfDay && TheServer.ServerRunning)
@@ -510,7 +510,15 @@ namespace TALTENIA.MineCraftController
                 if (Commands.ContainsKey(CommandBox.Text))
                 {
                     Button CommandButton = Commands[CommandBox.Text];
-                    CommandButton.Parent.Controls.Remove(CommandButton);
+                    Control ThePage = CommandButton.Parent;
+                    ThePage.Controls.Remove(CommandButton);
+                    // The buttons after it move up one slot, because a new button takes the slot
+                    // given by the page's control count.
+                    for (int i = 0; i < ThePage.Controls.Count; i++)
+                    {
+                        ThePage.Controls[i].Left = ThePage.Width / (MaxButtonsPerPage / 2) * (i < MaxButtonsPerPage / 2 ? i : i - MaxButtonsPerPage / 2) + 2;
+                        ThePage.Controls[i].Top = i < MaxButtonsPerPage / 2 ? 6 : 42;
+                    }
                     Commands.Remove(CommandBox.Text);
                     HandleEnables();
                 }
@@ -569,8 +577,7 @@ namespace TALTENIA.MineCraftController
             {
                 // The chosen world and port are written to the server settings before launch, so
                 // the server starts with them. The player list is rebuilt from the "*.dat" files
-                // in the players folder of that world, and a missing folder throws and aborts the
-                // launch.
+                // in the players folder of that world, which a new world does not have yet.
                 ServerSettings TheServerSettings = new ServerSettings(ServerFolderAddressBox.Text);
                 if (!String.IsNullOrWhiteSpace(WorldSelectionBox.Text))
                 {
@@ -580,7 +587,7 @@ namespace TALTENIA.MineCraftController
                 TheServerSettings.Save();
 
                 string PlayersFolderAddress = System.IO.Path.Combine(System.IO.Path.Combine(ServerFolderAddressBox.Text, WorldSelectionBox.Text), "players");
-                string[] PlayerFiles = System.IO.Directory.GetFiles(PlayersFolderAddress, "*.dat", System.IO.SearchOption.AllDirectories);
+                string[] PlayerFiles = System.IO.Directory.Exists(PlayersFolderAddress) ? System.IO.Directory.GetFiles(PlayersFolderAddress, "*.dat", System.IO.SearchOption.AllDirectories) : new string[0];
                 AllPlayersListBox.Items.Clear();
                 ConnectedPlayersListBox.Items.Clear();
                 PlayerFiles.ToList().ForEach(x =>
@@ -1139,6 +1146,7 @@ namespace TALTENIA.MineCraftController
                         Commands.Add(TheValue.Split(new char[] { '¬' })[0], TheButton);
                         TheTabPage.Controls.Add(TheButton);
                     }
+                    TheCommandPageRegistry.Close();
                 }
             }
             catch
@@ -1181,6 +1189,7 @@ namespace TALTENIA.MineCraftController
                             string Command = Commands.Where(Comds => Comds.Value == ACommandButton).Select(Comds => Comds.Key).First();
                             TheCommandPageRegistry.SetValue("CommandButton" + (i++).ToString(), Command + "¬" + ACommandButton.Text);
                         }
+                        TheCommandPageRegistry.Close();
                     }
                 }
             }

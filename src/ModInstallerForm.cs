@@ -33,66 +33,72 @@ namespace TALTENIA.MineCraftController
         private void InstallButton_Click(object sender, EventArgs e)
         {
             TotalProgressBar.Value = 0;
-            Enabled = false;
             FileInfo LocalServerFile = new FileInfo(ServerPath);
-            // The file is renamed to a .zip extension before it is opened as an archive. Replace
-            // swaps every occurrence of the extension text in the full path, not only the suffix.
-            string NewServerPath = LocalServerFile.FullName.Replace(LocalServerFile.Extension, ".zip");
-            // If this move or anything after it throws, the file is left under the .zip name and
-            // the form stays disabled.
+            // The file is renamed to a .zip extension before it is opened as an archive.
+            string NewServerPath = Path.ChangeExtension(LocalServerFile.FullName, ".zip");
             File.Move(ServerPath, NewServerPath);
-            using (ZipArchive Server = ZipFile.Open(NewServerPath, ZipArchiveMode.Update))
+            // Once the file is renamed, it gets its name back and the form is enabled again
+            // whether the update succeeds or throws.
+            Enabled = false;
+            try
             {
-                // The total bar counts folders, so Value reaches Maximum only after the last
-                // folder has started.
-                TotalProgressBar.Maximum = ModsListBox.Items.Count;
-                for (int x = 0; x < ModsListBox.Items.Count; x++)
+                using (ZipArchive Server = ZipFile.Open(NewServerPath, ZipArchiveMode.Update))
                 {
-                    ListViewItem item = ModsListBox.Items[x];
-                    TotalProgressBar.Value += 1;
-                    CurrentProgressBar.Value = 0;
-                    // Every file under the folder, at any depth, is added. An empty folder gives a
-                    // zero maximum and adds nothing.
-                    FileInfo[] ModFiles = new DirectoryInfo(item.Text).GetFiles("*.*", SearchOption.AllDirectories);
-                    CurrentProgressBar.Maximum = ModFiles.Length;
-
-                    foreach (FileInfo ModFile in ModFiles)
+                    // The total bar counts folders, so Value reaches Maximum only after the last
+                    // folder has started.
+                    TotalProgressBar.Maximum = ModsListBox.Items.Count;
+                    for (int x = 0; x < ModsListBox.Items.Count; x++)
                     {
-                        CurrentProgressBar.Value += 1;
-                        // The entry name is the destination prefix followed by the path relative
-                        // to the source folder. For example, source C:\m, destination mods and
-                        // file C:\m\a\b.class give "mods/a/b.class". A blank destination puts
-                        // files at the archive root.
-                        String NewEntryName = (string.IsNullOrWhiteSpace(item.SubItems[1].Text) ? "" : item.SubItems[1].Text + "/") + ModFile.FullName.Replace(item.Text + Path.DirectorySeparatorChar, "");
-                        // Zip entry names use forward slashes, and the duplicate check below
-                        // compares names exactly, so backslashes would not match existing entries.
-                        NewEntryName = NewEntryName.Replace("\\", "/");
+                        ListViewItem item = ModsListBox.Items[x];
+                        TotalProgressBar.Value += 1;
+                        CurrentProgressBar.Value = 0;
+                        // Every file under the folder, at any depth, is added. An empty folder gives a
+                        // zero maximum and adds nothing.
+                        FileInfo[] ModFiles = new DirectoryInfo(item.Text).GetFiles("*.*", SearchOption.AllDirectories);
+                        CurrentProgressBar.Maximum = ModFiles.Length;
 
-                        // Only the first entry with an equal name is removed before the new one is
-                        // added.
-                        ZipArchiveEntry existingEntry = Server.Entries.Where(f => f.FullName == NewEntryName).FirstOrDefault();
-                        if(existingEntry != null)
+                        foreach (FileInfo ModFile in ModFiles)
                         {
-                            existingEntry.Delete();
-                        }
+                            CurrentProgressBar.Value += 1;
+                            // The entry name is the destination prefix followed by the path relative
+                            // to the source folder. For example, source C:\m, destination mods and
+                            // file C:\m\a\b.class give "mods/a/b.class". A blank destination puts
+                            // files at the archive root.
+                            String NewEntryName = (string.IsNullOrWhiteSpace(item.SubItems[1].Text) ? "" : item.SubItems[1].Text + "/") + ModFile.FullName.Replace(item.Text + Path.DirectorySeparatorChar, "");
+                            // Zip entry names use forward slashes, and the duplicate check below
+                            // compares names exactly, so backslashes would not match existing entries.
+                            NewEntryName = NewEntryName.Replace("\\", "/");
 
-                        Server.CreateEntryFromFile(ModFile.FullName, NewEntryName, CompressionLevel.Fastest);
+                            // Only the first entry with an equal name is removed before the new one is
+                            // added.
+                            ZipArchiveEntry existingEntry = Server.Entries.Where(f => f.FullName == NewEntryName).FirstOrDefault();
+                            if(existingEntry != null)
+                            {
+                                existingEntry.Delete();
+                            }
+
+                            Server.CreateEntryFromFile(ModFile.FullName, NewEntryName, CompressionLevel.Fastest);
+                        }
+                    }
+
+                    // This runs after all mods are added, so META-INF entries from both the server and
+                    // the mods are removed. Any entry whose path contains the text is matched, at any
+                    // depth.
+                    if(DeleteMatInfCheckBox.Checked)
+                    {
+                        // ToList takes a copy first, because deleting entries while enumerating
+                        // Server.Entries would change the collection being walked.
+                        List<ZipArchiveEntry> FilteredDir = Server.Entries.Where(f => f.FullName.Contains("META-INF")).ToList();
+                        FilteredDir.ForEach(x => x.Delete());
                     }
                 }
-
-                // This runs after all mods are added, so META-INF entries from both the server and
-                // the mods are removed. Any entry whose path contains the text is matched, at any
-                // depth.
-                if(DeleteMatInfCheckBox.Checked)
-                {
-                    // ToList takes a copy first, because deleting entries while enumerating
-                    // Server.Entries would change the collection being walked.
-                    List<ZipArchiveEntry> FilteredDir = Server.Entries.Where(f => f.FullName.Contains("META-INF")).ToList();
-                    FilteredDir.ForEach(x => x.Delete());
-                }
             }
-            // Restores the original name once the archive has been disposed and written out.
-            File.Move(NewServerPath, ServerPath);            
+            finally
+            {
+                Enabled = true;
+                // Restores the original name once the archive has been disposed and written out.
+                File.Move(NewServerPath, ServerPath);
+            }
         }
 
         private void AddButton_Click(object sender, EventArgs e)
@@ -104,12 +110,14 @@ namespace TALTENIA.MineCraftController
 
                 // Asks for the archive folder the mod's files go under. Backslashes are normalised
                 // so the name joins cleanly with entry paths.
-                CommandArgumentsForm RelativeLocationPrompt = new CommandArgumentsForm(new string[] { "Destination" });
-                // The folder is added to the list only if the destination prompt is confirmed.
-                if (RelativeLocationPrompt.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                using (CommandArgumentsForm RelativeLocationPrompt = new CommandArgumentsForm(new string[] { "Destination" }))
                 {
-                    NewItem.SubItems.Add(new ListViewItem.ListViewSubItem(NewItem, RelativeLocationPrompt.ArgumentValues[0].Replace("\\", "/")));
-                    ModsListBox.Items.Add(NewItem);
+                    // The folder is added to the list only if the destination prompt is confirmed.
+                    if (RelativeLocationPrompt.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                    {
+                        NewItem.SubItems.Add(new ListViewItem.ListViewSubItem(NewItem, RelativeLocationPrompt.ArgumentValues[0].Replace("\\", "/")));
+                        ModsListBox.Items.Add(NewItem);
+                    }
                 }
 
             }

@@ -228,13 +228,13 @@ namespace TALTENIA.MineCraftController {
                 case 0:
                     AllowNetherBox.Checked = bool.Parse(Settings["allow-nether"] ?? "true");
                     AllowFlightBox.Checked = bool.Parse(Settings["allow-flight"] ?? "false");
-                    // These keys have no fallback, so they must be present; bool.Parse throws on
-                    // null or on text other than true/false.
-                    SpawnNPCsBox.Checked = bool.Parse(Settings["spawn-npcs"]);
-                    SpawnAnimalsBox.Checked = bool.Parse(Settings["spawn-animals"]);
-                    SpawnMonstersBox.Checked = bool.Parse(Settings["spawn-monsters"]);
-                    PvPBox.Checked = bool.Parse(Settings["pvp"]);
-                    UseWhiteListBox.Checked = bool.Parse(Settings["white-list"]);
+                    // A missing key falls back to the server's default; bool.Parse throws on text
+                    // other than true/false.
+                    SpawnNPCsBox.Checked = bool.Parse(Settings["spawn-npcs"] ?? "true");
+                    SpawnAnimalsBox.Checked = bool.Parse(Settings["spawn-animals"] ?? "true");
+                    SpawnMonstersBox.Checked = bool.Parse(Settings["spawn-monsters"] ?? "true");
+                    PvPBox.Checked = bool.Parse(Settings["pvp"] ?? "true");
+                    UseWhiteListBox.Checked = bool.Parse(Settings["white-list"] ?? "false");
                     // A missing key keeps the control's current value; a stored number outside the
                     // control's Minimum..Maximum makes the Value setter throw, e.g. a difficulty
                     // of 4 against a maximum of 3.

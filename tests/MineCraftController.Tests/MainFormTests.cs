@@ -13,6 +13,7 @@ namespace TALTENIA.MineCraftController.Tests
         public override void Dispose()
         {
             Clients.ForEach(x => x.Close());
+            Control.CheckForIllegalCrossThreadCalls = false;
             base.Dispose();
         }
 
@@ -88,6 +89,18 @@ namespace TALTENIA.MineCraftController.Tests
             Click(TheForm, "StopButton");
             Assert.True(TheProcess.HasExited);
             Assert.True(Get<Button>(TheForm, "LaunchButton").Enabled);
+            TheForm.Close();
+        }
+
+        [Fact]
+        public void LaunchStartsANewWorldThatHasNoPlayersFolderYet()
+        {
+            ClearApplicationSettings();
+            MainForm TheForm = OpenMainForm(ServersFolder());
+            Get<ComboBox>(TheForm, "WorldSelectionBox").Text = "new world";
+            Get<NumericUpDown>(TheForm, "ServerPortBox").Value = FreePort();
+            Click(TheForm, "LaunchButton");
+            WaitFor(() => Log(TheForm).Contains("Preparing level \"new world\""));
             TheForm.Close();
         }
 
@@ -331,9 +344,12 @@ namespace TALTENIA.MineCraftController.Tests
             Get<NumericUpDown>(TheForm, "ServerPortBox").Value = FreePort();
             Get<DateTimePicker>(TheForm, "StartTimePicker").Value = DateTime.Today + Start;
             Get<DateTimePicker>(TheForm, "EndTimePicker").Value = DateTime.Today + End;
+            // The timer ticks on another thread, and Launch must fill the lists on the window's.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Click(TheForm, "StartTimerButton");
             Assert.False(Get<Button>(TheForm, "StartTimerButton").Enabled);
             WaitFor(() => Log(TheForm).Contains("Done!"));
+            Assert.Equal(new[] { "Steve" }, All(TheForm).Items.Cast<string>());
 
             Click(TheForm, "StopButton");
             Assert.True(Get<Button>(TheForm, "StartTimerButton").Enabled);

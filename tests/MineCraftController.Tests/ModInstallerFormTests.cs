@@ -105,6 +105,21 @@ namespace TALTENIA.MineCraftController.Tests
 
             Assert.Equal(new[] { "META-INF/MANIFEST.MF", "META-INF/MOD.SF", "Server.class", "item/Sword.class" },
                 JarEntries().Keys.OrderBy(x => x, System.StringComparer.Ordinal));
+            Assert.True(TheForm.Enabled);
+            TheForm.Close();
+        }
+
+        [Fact]
+        public void FailedInstallGivesTheServerFileItsNameBackAndEnablesTheForm()
+        {
+            File.WriteAllText(Jar, "not an archive");
+            ModInstallerForm TheForm = new ModInstallerForm(Jar);
+            TheForm.Show();
+            AddMod(TheForm, ModA, "");
+            Assert.ThrowsAny<System.Exception>(() => Click(TheForm, "InstallButton"));
+
+            Assert.Equal("not an archive", File.ReadAllText(Jar));
+            Assert.True(TheForm.Enabled);
             TheForm.Close();
         }
 

@@ -75,6 +75,17 @@ namespace TALTENIA.MineCraftController.Tests
         }
 
         [Fact]
+        public void GeneralTabLoadsAFileThatLacksSomeKeys()
+        {
+            File.WriteAllLines(Path.Combine(ServerFolder, "server.properties"), FileLines("server.properties").Where(x => !x.StartsWith("pvp=")));
+            SettingsForm TheForm = new SettingsForm(ServerFolder);
+            TheForm.Show();
+            Assert.True(Get<CheckBox>(TheForm, "PvPBox").Checked);
+            Assert.Equal("A Minecraft Server", Get<TextBox>(TheForm, "MOTDBox").Text);
+            CloseAndSave(TheForm, DialogResult.No);
+        }
+
+        [Fact]
         public void RefusedTabSwitchKeepsGeneralEditsAndNoSaveKeepsTheFiles()
         {
             string Before = File.ReadAllText(Path.Combine(ServerFolder, "server.properties"));
