@@ -41,7 +41,7 @@ namespace TALTENIA.MineCraftController
             this.ModsListBox = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.DeleteMatInfCheckBox = new System.Windows.Forms.CheckBox();
+            this.DeleteMetaInfCheckBox = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
             // label1
@@ -158,17 +158,17 @@ namespace TALTENIA.MineCraftController
             this.columnHeader2.Text = "Destination";
             this.columnHeader2.Width = 278;
             // 
-            // DeleteMatInfCheckBox
+            // DeleteMetaInfCheckBox
             // 
-            this.DeleteMatInfCheckBox.AutoSize = true;
-            this.DeleteMatInfCheckBox.Checked = true;
-            this.DeleteMatInfCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.DeleteMatInfCheckBox.Location = new System.Drawing.Point(240, 291);
-            this.DeleteMatInfCheckBox.Name = "DeleteMatInfCheckBox";
-            this.DeleteMatInfCheckBox.Size = new System.Drawing.Size(126, 21);
-            this.DeleteMatInfCheckBox.TabIndex = 11;
-            this.DeleteMatInfCheckBox.Text = "Delete Meta-Inf";
-            this.DeleteMatInfCheckBox.UseVisualStyleBackColor = true;
+            this.DeleteMetaInfCheckBox.AutoSize = true;
+            this.DeleteMetaInfCheckBox.Checked = true;
+            this.DeleteMetaInfCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.DeleteMetaInfCheckBox.Location = new System.Drawing.Point(240, 291);
+            this.DeleteMetaInfCheckBox.Name = "DeleteMetaInfCheckBox";
+            this.DeleteMetaInfCheckBox.Size = new System.Drawing.Size(126, 21);
+            this.DeleteMetaInfCheckBox.TabIndex = 11;
+            this.DeleteMetaInfCheckBox.Text = "Delete Meta-Inf";
+            this.DeleteMetaInfCheckBox.UseVisualStyleBackColor = true;
             // 
             // ModInstallerForm
             // 
@@ -176,7 +176,7 @@ namespace TALTENIA.MineCraftController
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.TheCancelButton;
             this.ClientSize = new System.Drawing.Size(602, 361);
-            this.Controls.Add(this.DeleteMatInfCheckBox);
+            this.Controls.Add(this.DeleteMetaInfCheckBox);
             this.Controls.Add(this.ModsListBox);
             this.Controls.Add(this.CurrentProgressBar);
             this.Controls.Add(this.TotalProgressBar);
@@ -213,6 +213,6 @@ namespace TALTENIA.MineCraftController
         private System.Windows.Forms.ListView ModsListBox;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.CheckBox DeleteMatInfCheckBox;
+        private System.Windows.Forms.CheckBox DeleteMetaInfCheckBox;
     }
 }

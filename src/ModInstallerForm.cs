@@ -84,7 +84,7 @@ namespace TALTENIA.MineCraftController
                     // This runs after all mods are added, so META-INF entries from both the server and
                     // the mods are removed. Any entry whose path contains the text is matched, at any
                     // depth.
-                    if(DeleteMatInfCheckBox.Checked)
+                    if(DeleteMetaInfCheckBox.Checked)
                     {
                         // ToList takes a copy first, because deleting entries while enumerating
                         // Server.Entries would change the collection being walked.

@@ -78,7 +78,7 @@ namespace TALTENIA.MineCraftController {
             this.label17 = new System.Windows.Forms.Label();
             this.MOTDBox = new System.Windows.Forms.TextBox();
             this.SpawnNPCsBox = new System.Windows.Forms.CheckBox();
-            this.General_SaveButton = new System.Windows.Forms.Button();
+            this.General_SetButton = new System.Windows.Forms.Button();
             this.MainTabControl.SuspendLayout();
             this.GeneralTabPage.SuspendLayout();
             this.AllTabPage.SuspendLayout();
@@ -109,7 +109,7 @@ namespace TALTENIA.MineCraftController {
             // 
             // GeneralTabPage
             // 
-            this.GeneralTabPage.Controls.Add(this.General_SaveButton);
+            this.GeneralTabPage.Controls.Add(this.General_SetButton);
             this.GeneralTabPage.Controls.Add(this.SpawnNPCsBox);
             this.GeneralTabPage.Controls.Add(this.MOTDBox);
             this.GeneralTabPage.Controls.Add(this.label17);
@@ -726,16 +726,16 @@ namespace TALTENIA.MineCraftController {
             this.SpawnNPCsBox.Text = "Spawn Non-player Characters";
             this.SpawnNPCsBox.UseVisualStyleBackColor = true;
             // 
-            // General_SaveButton
+            // General_SetButton
             // 
-            this.General_SaveButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
-            this.General_SaveButton.Location = new System.Drawing.Point(163, 394);
-            this.General_SaveButton.Name = "General_SaveButton";
-            this.General_SaveButton.Size = new System.Drawing.Size(147, 41);
-            this.General_SaveButton.TabIndex = 23;
-            this.General_SaveButton.Text = "Set Values";
-            this.General_SaveButton.UseVisualStyleBackColor = false;
-            this.General_SaveButton.Click += new System.EventHandler(this.General_SetButton_Click);
+            this.General_SetButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+            this.General_SetButton.Location = new System.Drawing.Point(163, 394);
+            this.General_SetButton.Name = "General_SetButton";
+            this.General_SetButton.Size = new System.Drawing.Size(147, 41);
+            this.General_SetButton.TabIndex = 23;
+            this.General_SetButton.Text = "Set Values";
+            this.General_SetButton.UseVisualStyleBackColor = false;
+            this.General_SetButton.Click += new System.EventHandler(this.General_SetButton_Click);
             // 
             // SettingsForm
             // 
@@ -827,6 +827,6 @@ namespace TALTENIA.MineCraftController {
         private System.Windows.Forms.TextBox MOTDBox;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.CheckBox SpawnNPCsBox;
-        private System.Windows.Forms.Button General_SaveButton;
+        private System.Windows.Forms.Button General_SetButton;
     }
 }

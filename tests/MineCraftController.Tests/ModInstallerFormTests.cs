@@ -100,7 +100,7 @@ namespace TALTENIA.MineCraftController.Tests
             ModInstallerForm TheForm = new ModInstallerForm(Jar);
             TheForm.Show();
             AddMod(TheForm, ModA, "");
-            Get<CheckBox>(TheForm, "DeleteMatInfCheckBox").Checked = false;
+            Get<CheckBox>(TheForm, "DeleteMetaInfCheckBox").Checked = false;
             Click(TheForm, "InstallButton");
 
             Assert.Equal(new[] { "META-INF/MANIFEST.MF", "META-INF/MOD.SF", "Server.class", "item/Sword.class" },

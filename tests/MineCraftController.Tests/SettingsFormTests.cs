@@ -45,7 +45,7 @@ namespace TALTENIA.MineCraftController.Tests
             Answer<SettingsForm>(x =>
             {
                 Get<NumericUpDown>(x, "ServerPortBox").Value = 25570;
-                Click(x, "General_SaveButton");
+                Click(x, "General_SetButton");
                 AnswerMessageBox(DialogResult.Yes);
                 x.Close();
             });
@@ -66,7 +66,7 @@ namespace TALTENIA.MineCraftController.Tests
 
             Get<CheckBox>(TheForm, "PvPBox").Checked = false;
             Get<TextBox>(TheForm, "MOTDBox").Text = "Day=Night";
-            Click(TheForm, "General_SaveButton");
+            Click(TheForm, "General_SetButton");
             CloseAndSave(TheForm, DialogResult.Yes);
 
             Assert.Contains("pvp=false", FileLines("server.properties"));
@@ -96,7 +96,7 @@ namespace TALTENIA.MineCraftController.Tests
             Assert.Equal(0, Get<TabControl>(TheForm, "MainTabControl").SelectedIndex);
             Assert.Equal("Edited", Get<TextBox>(TheForm, "MOTDBox").Text);
 
-            Click(TheForm, "General_SaveButton");
+            Click(TheForm, "General_SetButton");
             CloseAndSave(TheForm, DialogResult.No);
             Assert.Equal(Before, File.ReadAllText(Path.Combine(ServerFolder, "server.properties")));
         }
