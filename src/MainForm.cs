@@ -325,7 +325,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-        private void ClearOutputButton_Click(object sender, EventArgs ex)
+        private void ClearOutputButton_Click(object sender, EventArgs e)
         {
             SetOutputText("CLEARALL");
         }
@@ -375,19 +375,18 @@ namespace TALTENIA.MineCraftController
                 }
             }
 
-            // Despite its name, Cancel true means "go ahead". It becomes false only when a needed
-            // page was not created.
-            bool Cancel = true;
+            // PageReady becomes false only when a needed page was not created.
+            bool PageReady = true;
             if (AddPage)
             {
                 if (!AddTabPage())
                 {
-                    Cancel = false;
+                    PageReady = false;
                     MessageBox.Show("You must add a new tab page!");
                 }
             }
 
-            if (Cancel)
+            if (PageReady)
             {
                 TabPage TheTabPage = CommandsTabControl.TabPages[CommandsTabControl.SelectedIndex];
 
@@ -1025,8 +1024,8 @@ namespace TALTENIA.MineCraftController
                     string ServerPath = ServerFolderAddressBox.Text;
                     // level.dat is searched through all subfolders. Folders whose names contain
                     // "_nether" or "_the_end" are left out so that only main worlds are listed.
-                    var ThelevelDatInfos = System.IO.Directory.GetFiles(ServerPath, "level.dat", System.IO.SearchOption.AllDirectories).ToList();
-                    string[] TheWorldPaths = ThelevelDatInfos.ConvertAll(x => new System.IO.FileInfo(x).DirectoryName).ToArray();
+                    var TheLevelDatPaths = System.IO.Directory.GetFiles(ServerPath, "level.dat", System.IO.SearchOption.AllDirectories).ToList();
+                    string[] TheWorldPaths = TheLevelDatPaths.ConvertAll(x => new System.IO.FileInfo(x).DirectoryName).ToArray();
                     WorldSelectionBox.Items.Clear();
                     for (int i = 0; i < TheWorldPaths.Length; i++)
                     {
