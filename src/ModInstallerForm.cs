@@ -88,8 +88,8 @@ namespace TALTENIA.MineCraftController
                     {
                         // ToList takes a copy first, because deleting entries while enumerating
                         // Server.Entries would change the collection being walked.
-                        List<ZipArchiveEntry> FilteredDir = Server.Entries.Where(f => f.FullName.Contains("META-INF")).ToList();
-                        FilteredDir.ForEach(x => x.Delete());
+                        List<ZipArchiveEntry> MetaInfEntries = Server.Entries.Where(f => f.FullName.Contains("META-INF")).ToList();
+                        MetaInfEntries.ForEach(x => x.Delete());
                     }
                 }
             }

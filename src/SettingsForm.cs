@@ -33,7 +33,7 @@ namespace TALTENIA.MineCraftController {
         private void MainTabControl_SelectedIndexChanged(object sender, EventArgs e) {
             bool WantToSwitch = true;
             // Only leaving the General tab (index 0) prompts; SwitchingBack skips the prompt for
-            // the change caused by line 873.
+            // the change back to it made below.
             if (LastTab == 0 && !SwitchingBack) {
                 if (MessageBox.Show("Have you remembered to click Set Values?", "Set Values?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
                     WantToSwitch = false;
