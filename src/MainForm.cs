@@ -395,8 +395,7 @@ namespace TALTENIA.MineCraftController
                 // each slot is 157 pixels wide, the button is 153 pixels wide, slot k sits at Left
                 // 157*k+2, and Top is 6 for the first row and 42 for the second.
                 TheButton.Width = TheTabPage.Width / (MaxButtonsPerPage / 2) - 4;
-                TheButton.Left = TheTabPage.Width / (MaxButtonsPerPage / 2) * (TheTabPage.Controls.Count < MaxButtonsPerPage / 2 ? TheTabPage.Controls.Count : TheTabPage.Controls.Count - MaxButtonsPerPage / 2) + 2;
-                TheButton.Top = TheTabPage.Controls.Count < MaxButtonsPerPage / 2 ? 6 : 42;
+                PlaceCommandButton(TheButton, TheTabPage, TheTabPage.Controls.Count);
                 TheButton.Height = 28;
                 TheButton.Click += CommandButton_Click;
                 CommandArgumentsForm TheCommandArgumentsForm = new CommandArgumentsForm(new string[] { "Button name : " });
@@ -515,13 +514,22 @@ namespace TALTENIA.MineCraftController
                     // given by the page's control count.
                     for (int i = 0; i < ThePage.Controls.Count; i++)
                     {
-                        ThePage.Controls[i].Left = ThePage.Width / (MaxButtonsPerPage / 2) * (i < MaxButtonsPerPage / 2 ? i : i - MaxButtonsPerPage / 2) + 2;
-                        ThePage.Controls[i].Top = i < MaxButtonsPerPage / 2 ? 6 : 42;
+                        PlaceCommandButton(ThePage.Controls[i], ThePage, i);
                     }
                     Commands.Remove(CommandBox.Text);
                     HandleEnables();
                 }
             }
+        }
+
+        /// <summary>
+        /// Puts a command button into its slot on a page: the first MaxButtonsPerPage/2 slots
+        /// make the top row, the rest the bottom row.
+        /// </summary>
+        private void PlaceCommandButton(Control TheButton, Control ThePage, int Slot)
+        {
+            TheButton.Left = ThePage.Width / (MaxButtonsPerPage / 2) * (Slot < MaxButtonsPerPage / 2 ? Slot : Slot - MaxButtonsPerPage / 2) + 2;
+            TheButton.Top = Slot < MaxButtonsPerPage / 2 ? 6 : 42;
         }
 
         private void AddTabPageButton_Click(object sender, EventArgs e)
@@ -1133,8 +1141,7 @@ namespace TALTENIA.MineCraftController
                     {
                         Button TheButton = new Button();
                         TheButton.Width = TheTabPage.Width / (MaxButtonsPerPage / 2) - 4;
-                        TheButton.Left = TheTabPage.Width / (MaxButtonsPerPage / 2) * (TheTabPage.Controls.Count < MaxButtonsPerPage / 2 ? TheTabPage.Controls.Count : TheTabPage.Controls.Count - MaxButtonsPerPage / 2) + 2;
-                        TheButton.Top = TheTabPage.Controls.Count < MaxButtonsPerPage / 2 ? 6 : 42;
+                        PlaceCommandButton(TheButton, TheTabPage, TheTabPage.Controls.Count);
                         TheButton.Height = 28;
                         TheButton.Click += CommandButton_Click;
 
